@@ -12,12 +12,12 @@ namespace GB.Input
         private KeyCode key;
         public void OnPointerUp(PointerEventData eventData)
         {
-            Loader.instance.core.keyboard.JoyPadEvent(key, false);
+            Loader2.instance2.core.keyboard.JoyPadEvent(key, false);
         }
 
         public void OnPointerDown(PointerEventData eventData)
         {
-            Loader.instance.core.keyboard.JoyPadEvent(key, true);
+            Loader2.instance2.core.keyboard.JoyPadEvent(key, true);
         }
     }
 }

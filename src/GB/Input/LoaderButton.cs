@@ -12,7 +12,7 @@ namespace GB.Input
         /// </summary>
         public void OnPointerUp(PointerEventData eventData)
         {
-            Loader.instance.Load(name);
+            Loader2.instance2.Load(name);
         }
 
         
