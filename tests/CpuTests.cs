@@ -177,8 +177,11 @@ public class CpuTests
         core = new Machine(Machine.Rom(0x00, 0, 0, "", (0x143, "80"), (0x100, repeat))).core;
         core.Run();
         Assert.Equal(1, core.cpu.registerB);
-        // Waiting for VBlank: the frame ends inside the halt, and the next Run takes it up.
-        core = new Machine(Machine.Rom(0x00, 0, 0, "", (0x40, "D9"), (0x100, "3E01 E0FF FB 76 0642 F3 AF E0FF 76"))).core;
+        // Waiting on a timer that overflows in the fourth frame: each frame ends inside the
+        // halt, and the next Run waits on in it.
+        core = new Machine(Machine.Rom(0x00, 0, 0, "", (0x50, "D9"), (0x100, "3E04 E007 3E04 E0FF FB 76 0642 F3 AF E0FF 76"))).core;
+        core.Run();
+        core.Run();
         core.Run();
         Assert.True(core.halt);
         Assert.Equal(0x00, core.cpu.registerB);
