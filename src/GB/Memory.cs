@@ -121,9 +121,8 @@ namespace GB
             else if (address == 0xFF00)
             {
                 // Only the two select bits are written; the key nibble follows the keyboard.
-                memory[0xFF00] = (value & 0x30)
-                    + (((value & 0x20) == 0 ? core.keyboard.JoyPad >> 4 : 0x0F)
-                        & ((value & 0x10) == 0 ? core.keyboard.JoyPad & 0x0F : 0x0F));
+                memory[0xFF00] = value & 0x30;
+                core.keyboard.UpdateRegister();
             }
             else if (address == 0xFF04)
             {

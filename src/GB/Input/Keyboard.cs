@@ -43,6 +43,15 @@ namespace GB.Input
                 JoyPad |= (1 << n);
             }
             //Update the joypad register
+            UpdateRegister();
+        }
+
+        /// <summary>
+        /// Sets the joypad register's key bits from the held keys, for the rows its select bits
+        /// choose.
+        /// </summary>
+        public void UpdateRegister()
+        {
             core.memory.memory[0xFF00] = (core.memory.memory[0xFF00] & 0x30)
                 + (((core.memory.memory[0xFF00] & 0x20) == 0 ? JoyPad >> 4 : 0x0F)
                     & ((core.memory.memory[0xFF00] & 0x10) == 0 ? JoyPad & 0x0F : 0x0F));
