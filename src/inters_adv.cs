@@ -47,5 +47,12 @@ public class inters_adv : MonoBehaviour
         UnityEngine.SceneManagement.SceneManager.LoadScene("Start");
     }
 
+    // Each load of the scene requests a new ad, so this one is released with the scene.
+    void OnDestroy()
+    {
+        interstitial.OnAdClosed -= HandleOnAdClosed;
+        interstitial.Destroy();
+    }
+
 
 }

@@ -1,6 +1,8 @@
 using System;
 using System.IO;
+using System.Reflection;
 using GB;
+using GoogleMobileAds.Api;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -125,5 +127,12 @@ public class JobTests
         Player player = Play("Start2");
         Assert.Equal("Scene Start", Output(() => player.Command("call showInterstitialAd")).Trim());
         Assert.Equal("", Output(() => player.Command("call showInterstitialAd")));
+
+        // When the scene goes, its ad is released and its close loads no scene.
+        player = Play("Start2");
+        InterstitialAd ad = (InterstitialAd)typeof(inters_adv).GetField("interstitial", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(player.ad);
+        player.Send("OnDestroy");
+        Assert.False(ad.IsLoaded());
+        Assert.Equal("", Output(() => ad.Show()));
     }
 }

@@ -43,5 +43,13 @@ namespace GoogleMobileAds.Api
             loaded = false;
             OnAdClosed?.Invoke(this, EventArgs.Empty);
         }
+
+        /// <summary>
+        /// Releases the ad; it is no longer loaded.
+        /// </summary>
+        public void Destroy()
+        {
+            loaded = false;
+        }
     }
 }

@@ -1,6 +1,7 @@
 // Plays the Unity engine's part for Program, which has no engine here: it builds a scene's
-// behaviours, sets their serialized fields as the scene file would, calls Awake, Start, Update
-// and OnApplicationQuit by name, sends pointer events to the buttons and shows the screen.
+// behaviours, sets their serialized fields as the scene file would, calls Awake, Start, Update,
+// OnApplicationQuit and OnDestroy by name, sends pointer events to the buttons and shows the
+// screen.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -150,5 +151,6 @@ public class Player
             player.Command(line);
         }
         player.Send("OnApplicationQuit");
+        player.Send("OnDestroy");
     }
 }
