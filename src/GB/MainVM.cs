@@ -586,7 +586,7 @@ namespace GB
         /// flags are pushed (0x80 zero, 0x40 subtract, 0x20 half, 0x10 carry).
         /// </summary>
         private static void Execute39(Core core) {
-            long temp_var = (long)core.cpu.registerA;
+            long temp_var = core.cpu.registerA;
             if(core.cpu.flagCarry) {
                 temp_var |= 0x100;
             }

@@ -12,7 +12,7 @@ namespace GB.Input
         /// <summary>
         /// Bits 0-3 are directions and bits 4-7 are buttons. All ones means no key is held.
         /// </summary>
-        public long JoyPad = (long)0b11111111;
+        public long JoyPad = 0b11111111;
 
         public Keyboard2(Core core)
         {
