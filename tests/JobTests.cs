@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using GB;
+using GB.Graphics;
 using GoogleMobileAds.Api;
 using UnityEngine;
 using UnityEngine.UI;
@@ -29,9 +30,9 @@ public class JobTests
     private static bool Solid(Player player, int row, int column)
     {
         Color32[] pixels = ((Texture2D)player.screen.texture).GetPixels32();
-        Color32 border = pixels[(143 - row * 8) * 160 + column * 8];
+        Color32 border = pixels[(Drawer.Height - 1 - row * 8) * Drawer.Width + column * 8];
         Assert.Equal(0, border.r);
-        return pixels[(143 - row * 8 - 4) * 160 + column * 8 + 4].r == 0;
+        return pixels[(Drawer.Height - 1 - row * 8 - 4) * Drawer.Width + column * 8 + 4].r == 0;
     }
 
     private static string Output(Action action)

@@ -67,7 +67,7 @@ namespace GB.Graphics
             clock += ticks;
             while (true)
             {
-                long mode = (memory[0xFF44] >= 144) ? 1 : (clock < 20) ? 2 : (clock < 63) ? 3 : 0;
+                long mode = (memory[0xFF44] >= Drawer.Height) ? 1 : (clock < 20) ? 2 : (clock < 63) ? 3 : 0;
                 if (mode != (memory[0xFF41] & 0x03))
                 {
                     memory[0xFF41] = (memory[0xFF41] & 0xFC) + mode;
@@ -99,7 +99,7 @@ namespace GB.Graphics
                 {
                     memory[0xFF41] &= 0xFB;
                 }
-                if (memory[0xFF44] == 144)
+                if (memory[0xFF44] == Drawer.Height)
                 {
                     memory[0xFF0F] |= 0x01;
                     drawer.DrawFrame(frame);
